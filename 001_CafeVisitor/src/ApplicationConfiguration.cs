@@ -1,6 +1,5 @@
 /// <summary>
-/// Sets process-wide WinForms startup options: visual styles, GDI+ text rendering and system-aware
-/// DPI scaling.
+/// Sets process-wide WinForms startup options: visual styles and GDI+ text rendering.
 /// </summary>
 internal static class ApplicationConfiguration
 {
@@ -8,6 +7,5 @@ internal static class ApplicationConfiguration
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }

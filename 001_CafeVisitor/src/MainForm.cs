@@ -8,7 +8,6 @@
  * stop.
  */
 using CafeVisitor.Forms;
-using CafeVisitor.Info.LocalVariable;
 using CafeVisitor.Info.NoObf;
 using CafeVisitor.Lib;
 using CommonLibrary.Lib.Common;
@@ -137,6 +136,11 @@ namespace CafeVisitor
 
         private void mWarningBtn_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(
+                "1. 시작하면 등록된 계정마다 로그인하여 가입한 카페를 차례로 방문합니다.\n" +
+                "2. 방문 간격을 너무 짧게 하거나 한 회선에서 많은 계정을 쓰면 계정이 제한될 수 있습니다. 이때는 테더링 / 프록시 설정을 사용하십시오.\n" +
+                "3. 작업 중에는 프로그램을 끄지 마십시오.",
+                "주의사항");
         }
 
         private void mModifyAccountBtn_Click(object sender, EventArgs e)

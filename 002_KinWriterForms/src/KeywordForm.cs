@@ -9,6 +9,7 @@
 using CommonLibrary.Info.Naver.Kin;
 using CommonLibrary.Lib.Common;
 using WinFormsLibrary.Lib;
+using Document = CommonLibrary.Lib.Common.Document;
 
 namespace KinWriter.Forms
 {

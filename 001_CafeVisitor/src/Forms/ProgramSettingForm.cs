@@ -81,7 +81,7 @@ namespace CafeVisitor.Forms
 
         private void InitPosition()
         {
-			_delaySecondsLabel.Location = CalLabelPosForTextEdit(_delaySecondsLabel, _delaySecondsTextBox);
+			_delaySecondsLabel.Location = _delaySecondsLabel.CalLabelPosForTextEdit(_delaySecondsTextBox);
 		}
     }
 }

@@ -14,8 +14,8 @@ namespace CafeVisitor.Info
 
 			public static void Init()
 			{
-				SETTING_DIR_FULL_PATH = Path.Join(CommonLibrary.Info.Variable.Constant.MAIN_PROGRAM_DIR_FULL_PATH, SETTING_DIR_NAME);
-				SETTING_FILE_FULL_PATH = Path.Join(SETTING_DIR_FULL_PATH, SETTING_FILE_NAME);
+				SETTING_DIR_FULL_PATH = Path.Combine(CommonLibrary.Info.Variable.Constant.MAIN_PROGRAM_DIR_FULL_PATH, SETTING_DIR_NAME);
+				SETTING_FILE_FULL_PATH = Path.Combine(SETTING_DIR_FULL_PATH, SETTING_FILE_NAME);
 			}
 		}
 	}
