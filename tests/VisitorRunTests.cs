@@ -25,13 +25,17 @@ namespace Tests
             RootBase.NaverLoginUrl = root + "/nidlogin.login";
             RootBase.JoinCafeListUrl = root + "/cafes/join";
             RootBase.CafeBaseUrl = root + "/cafe/";
+            // Tethering mode, with the phone's adb stand-in on PATH.
+            var adbLog = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("ADB_STUB_LOG", adbLog);
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs")) + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             try
             {
                 string[] log = [];
                 Ui.Run(() =>
                 {
                     using var main = CafeVisitorTests.OpenMainForm(
-                        "{ \"NaverAccounts\": [ { \"ID\": \"bad\", \"PW\": \"wrong\" }, { \"ID\": \"good\", \"PW\": \"right\" } ], \"DelaySeconds\": 0.1, \"HasDetailVisit\": true }");
+                        "{ \"NaverAccounts\": [ { \"ID\": \"bad\", \"PW\": \"wrong\" }, { \"ID\": \"good\", \"PW\": \"right\" } ], \"DelaySeconds\": 0.1, \"HasDetailVisit\": true, \"NetworkMode\": { \"NetworkType\": 1 } }");
                     using var boxes = new MessageBoxes { Answer = DialogResult.Yes };
                     var logList = Ui.Get<ListBox>(main, "mLogListBox");
 
@@ -48,6 +52,8 @@ namespace Tests
 
                 Assert.Contains(log, line => line.EndsWith("bad : 로그인 실패"));
                 Assert.Contains(log, line => line.EndsWith("good : 책 모임 방문"));
+                Assert.Equal(4, File.ReadAllLines(adbLog).Length);
+                Assert.EndsWith("adb shell svc data enable", File.ReadAllLines(adbLog)[3]);
                 var counts = JObject.Parse(new WebClient().DownloadString(root + "/counts"));
                 Assert.Null(counts["bad"]);
                 Assert.Equal(1, (int)counts["good"]!["visits"]!["cookcafe"]!);
