@@ -1,4 +1,6 @@
+using CommonLibrary.Info.Common;
 using CommonLibrary.Info.Naver;
+using CommonLibrary.Lib.Naver.Cafe;
 using CommonLibrary.Lib.Common;
 using CommonLibrary.Lib.Utility;
 
@@ -61,6 +63,30 @@ namespace Tests
             clone.ID = "c";
             Assert.Equal("a", account.ID);
             Assert.Equal("b", clone.PW);
+        }
+
+        [Fact]
+        public void Run_WithoutChromeDriver_IsReportedAndEnds()
+        {
+            var path = Environment.GetEnvironmentVariable("PATH");
+            List<string> messages = [], log = [];
+            try
+            {
+                Ui.NewProgramDir();
+                Environment.SetEnvironmentVariable("PATH", string.Empty);
+                CommonLibrary.Lib.Selenium.Selenium.Init(messages.Add);
+
+                new Visitor([new NaverAccount { ID = "a", PW = "b" }], 0, NetworkMode.ENetworkType.none, false, 10, log.Add, log.Add, messages.Add).Start(null, null);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                CommonLibrary.Lib.Selenium.Selenium.Init(messages.Add);
+            }
+
+            Assert.StartsWith("크롬 드라이버(chromedriver)를 찾을 수 없습니다.", messages[0]);
+            Assert.StartsWith("브라우저를 열 수 없습니다.", messages[1]);
+            Assert.Equal(["방문을 시작합니다.", "브라우저를 열 수 없습니다."], log);
         }
 
         [Fact]

@@ -24,13 +24,14 @@ namespace Tests
         [Theory]
         [InlineData(true, "Search")]
         [InlineData(false, "Real")]
-        public void KeywordForm_SavesSelectedGroup_RefusesEmptyKeywords(bool bIsSearchBase, string prefix)
+        public void KeywordForm_SavesSelectedGroup_RefusesNoGroupOrNoKeywords(bool bIsSearchBase, string prefix)
         {
             ReadSampleSetting();
             Ui.Run(() =>
             {
                 using var boxes = new MessageBoxes();
                 using var form = new KeywordForm(bIsSearchBase);
+                Ui.Raise(form, "mSaveBtn_Click");
                 Ui.Get<ComboBox>(form, "mGroupComboBox").SelectedIndex = 1;
                 var loaded = CommonLibrary.Lib.Common.Document.SplitNewLine(Ui.Get<RichTextBox>(form, "mKeywordRichTextBox").Text);
                 Assert.Equal(bIsSearchBase ? new[] { "제주도 여행", "부산 맛집" } : ["여행 코스"], loaded);
@@ -43,7 +44,7 @@ namespace Tests
 
                 Ui.Get<RichTextBox>(form, "mKeywordRichTextBox").Text = string.Empty;
                 Ui.Raise(form, "mSaveBtn_Click");
-                Assert.Equal(["저장 완료", "키워드를 입력하십시오."], boxes.Texts);
+                Assert.Equal(["그룹을 선택하십시오.", "저장 완료", "키워드를 입력하십시오."], boxes.Texts);
             });
 
             var group = JObject.Parse(File.ReadAllText(SettingPath))["Groups"]![1]!;
