@@ -7,9 +7,7 @@ namespace MaterialSkin
 {
     public enum MouseState
     {
-        HOVER,
-        DOWN,
-        OUT
+        HOVER
     }
 
     public class MaterialSkinManager
@@ -72,22 +70,16 @@ namespace MaterialSkin.Controls
     {
         public enum MaterialButtonDensity
         {
-            Default,
-            Dense
+            Default
         }
 
         public enum MaterialButtonType
         {
-            Text,
-            Outlined,
             Contained
         }
 
         public enum CharacterCasingEnum
         {
-            Normal,
-            Lower,
-            Upper,
             Title
         }
 
