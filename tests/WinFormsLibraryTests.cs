@@ -143,7 +143,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ResponseAndGetResult_ReadsBodyAndCookies_AndErrorBodies()
+        public void ResponseAndGetResult_ReadsBodyAndCookies_AndErrorBodies_OfflineEmpty()
         {
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
@@ -180,6 +180,12 @@ namespace Tests
             Assert.Equal("GET  응답", missing.ResponseAndGetResult(Encoding.UTF8, out cookies));
             Assert.Equal("session=abc", cookies.GetCookieHeader(new Uri(root + "missing")));
             serving.Wait();
+            server.Stop();
+
+            var offline = (HttpWebRequest)WebRequest.Create(root + "page");
+            offline.Method = "POST";
+            Assert.Equal(string.Empty, offline.ResponseAndGetResult(Encoding.UTF8, out cookies, "id=1"));
+            Assert.Equal(0, cookies.Count);
         }
     }
 }

@@ -131,6 +131,11 @@ namespace CafeVisitor
                     EnableControls();
                     _isStarted = false;
                 }
+                else
+                {
+                    // The run goes on, so the next click asks for a stop again.
+                    _isStarted = true;
+                }
             }
         }
 

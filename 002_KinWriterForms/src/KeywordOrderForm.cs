@@ -1,8 +1,8 @@
 /*
  * Shows a window listing group names on one side and every search keyword of those groups on the
  * other, both filled from Info.NoObf.Setting. Dropping a group in the group list moves that group
- * and the post at the same index to the drop position, writes the settings, then re-reads them and
- * rebuilds the keyword list. The save button writes and re-reads the settings but rebuilds neither
+ * and the post at the same index to the drop position, writes the settings, then, once written,
+ * re-reads them and rebuilds the keyword list. The save button writes and re-reads the settings but rebuilds neither
  * list.
  */
 using CommonLibrary.Info.NoObf;
@@ -53,8 +53,8 @@ namespace KinWriter.Forms
             if (mGroupOrderListBox.SelectedItem == null)
                 return;
 
-            // Starts a move drag carrying the selected name; the drop handler works from the
-            // selection, not from the dragged data.
+            // Starts a move drag carrying the selected name; the drop handler moves the selection
+            // once the dragged data is that name.
             mGroupOrderListBox.DoDragDrop(mGroupOrderListBox.SelectedItem, DragDropEffects.Move);
         }
 
@@ -74,6 +74,9 @@ namespace KinWriter.Forms
                 index = mGroupOrderListBox.Items.Count - 1;
 
             var item = mGroupOrderListBox.SelectedItem;
+            // Only the selected group's own drag is taken; outside data such as a file is left.
+            if (item == null || !item.Equals(e.Data?.GetData(typeof(string))))
+                return;
             // Read before Remove, which changes the selection.
             var move = mGroupOrderListBox.SelectedIndex;
 
@@ -90,10 +93,12 @@ namespace KinWriter.Forms
             Info.NoObf.Setting.Posts.RemoveAt(move);
             Info.NoObf.Setting.Posts.Insert(index, PostValue);
 
-            // The keyword list is rebuilt even when writing fails.
+            // When writing fails the new order stays in memory, matching the group list, for the
+            // save button to write again; re-reading the file would bring back the old order.
             if (!Info.NoObf.Setting.Write())
             {
                 MessageBox.Show("저장 실패!");
+                return;
             }
 
             mKeywordOrderListBox_Reload();

@@ -51,7 +51,7 @@ public static class Forms
         };
 
 
-        var form = new WriterNaverEditorAdvenced(newType, html, tags, cookieContainer, naverID, bIsProxy);
+        using var form = new WriterNaverEditorAdvenced(newType, html, tags, cookieContainer, naverID, bIsProxy);
         // Only OK returns the edited Html; any other result gives false with a fixed text.
         if (form.ShowDialog() == DialogResult.OK)
         {

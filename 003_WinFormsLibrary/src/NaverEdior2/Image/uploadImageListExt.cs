@@ -228,20 +228,21 @@ namespace WinFormsLibrary.NaverEdior2.Image
         public static string ResponseAndGetResult(this HttpWebRequest req, System.Text.Encoding encoding, out CookieContainer resCookieContainer, string reqData = "")
         {
 
-            if (req.Method == "POST")
-            {
-                // The request body is always UTF-8 whatever encoding is passed, since that
-                // parameter only decodes the reply. The stream has to be written and closed before
-                // GetResponse is called.
-                var bytes = System.Text.Encoding.UTF8.GetBytes(reqData);
-
-                using (var reqStream = req.GetRequestStream())
-                    reqStream.Write(bytes, 0, bytes.Length);
-            }
-
             HttpWebResponse res = null;
             try
             {
+                // Writing the body connects, so a failed connection is handled below as well.
+                if (req.Method == "POST")
+                {
+                    // The request body is always UTF-8 whatever encoding is passed, since that
+                    // parameter only decodes the reply. The stream has to be written and closed
+                    // before GetResponse is called.
+                    var bytes = System.Text.Encoding.UTF8.GetBytes(reqData);
+
+                    using (var reqStream = req.GetRequestStream())
+                        reqStream.Write(bytes, 0, bytes.Length);
+                }
+
                 res = (HttpWebResponse)req.GetResponse();
             }
             catch (System.Net.WebException ex)
@@ -271,18 +272,21 @@ namespace WinFormsLibrary.NaverEdior2.Image
                 else if (ex.Message.Contains("연결이 끊어졌습니다"))
                 {
                     // This message fragment, the 307 case and every unmatched message all give up
-                    // with empty results instead of reading an error body.
+                    // with empty results instead of reading an error body, closing the response.
+                    ex.Response.Close();
                     resCookieContainer = new CookieContainer();
                     return string.Empty;
 
                 }
                 else if (ex.Message.Contains("307"))
                 {
+                    ex.Response.Close();
                     resCookieContainer = new CookieContainer();
                     return string.Empty;
                 }
                 else
                 {
+                    ex.Response.Close();
                     resCookieContainer = new CookieContainer();
                     return string.Empty;
                 }
@@ -301,7 +305,10 @@ namespace WinFormsLibrary.NaverEdior2.Image
             // A new container receives the response cookies, so the request's own cookie container
             // is neither returned nor changed here.
             resCookieContainer.Add(res.Cookies);
-            string result = new System.IO.StreamReader(res.GetResponseStream(), encoding).ReadToEnd();
+            string result;
+            using (res)
+            using (var reader = new System.IO.StreamReader(res.GetResponseStream(), encoding))
+                result = reader.ReadToEnd();
             // Abort is called only after the whole body has been read into result.
             req.Abort();
             return result;
