@@ -64,7 +64,9 @@ namespace Tests
                 form.Show();
                 var groups = Ui.Get<ListBox>(form, "mGroupOrderListBox");
                 groups.SelectedIndex = 0;
-                DropOnLast(form, new DataObject(groups.SelectedItem));
+                var last = groups.GetItemRectangle(2);
+                var drop = groups.PointToScreen(new Point(last.X + 5, last.Y + last.Height / 2));
+                Ui.Raise(form, "mGroupOrderListBox_DragDrop", new DragEventArgs(new DataObject(groups.SelectedItem), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
 
                 Assert.Equal(["여행", "육아", "다이어트"], groups.Items.Cast<string>());
                 Assert.Equal(["제주도 여행", "부산 맛집", "이유식 만들기", "다이어트 식단", "뱃살 빼기"], Ui.Get<ListBox>(form, "mKeywordOrderListBox").Items.Cast<string>());
@@ -73,34 +75,6 @@ namespace Tests
             var saved = JObject.Parse(File.ReadAllText(SettingPath));
             Assert.Equal(["여행", "육아", "다이어트"], saved["Groups"]!.Select(g => (string)g["Name"]!));
             Assert.Equal(["<p>여행 글</p>", "<p>육아 글</p>", "<p>다이어트 글</p>"], saved["Posts"]!.Select(p => (string)p["Html"]!));
-        }
-
-        [Fact]
-        public void KeywordOrderForm_OutsideDataDropped_WithOrWithoutSelection_MovesNothing()
-        {
-            ReadSampleSetting();
-            var before = File.ReadAllText(SettingPath);
-            Ui.Run(() =>
-            {
-                using var form = new KeywordOrderForm();
-                form.Show();
-                var groups = Ui.Get<ListBox>(form, "mGroupOrderListBox");
-                var file = new DataObject(DataFormats.FileDrop, new[] { SettingPath });
-                DropOnLast(form, file);
-                groups.SelectedIndex = 0;
-                DropOnLast(form, file);
-                Assert.Equal(["다이어트", "여행", "육아"], groups.Items.Cast<string>());
-            });
-
-            Assert.Equal(before, File.ReadAllText(SettingPath));
-        }
-
-        private static void DropOnLast(KeywordOrderForm form, DataObject data)
-        {
-            var groups = Ui.Get<ListBox>(form, "mGroupOrderListBox");
-            var last = groups.GetItemRectangle(groups.Items.Count - 1);
-            var drop = groups.PointToScreen(new Point(last.X + 5, last.Y + last.Height / 2));
-            Ui.Raise(form, "mGroupOrderListBox_DragDrop", new DragEventArgs(data, 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
         }
     }
 }

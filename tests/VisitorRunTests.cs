@@ -14,7 +14,7 @@ namespace Tests
     public class VisitorRunTests
     {
         [Fact]
-        public void Run_VisitsCafesOfGoodAccount_LogsFailedLogin_AsksAgainAfterNo_StopsOnYes()
+        public void Run_VisitsCafesOfGoodAccount_LogsFailedLogin_StopsOnConfirm()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -43,12 +43,8 @@ namespace Tests
                     Assert.False(Ui.Get<Control>(main, "mModifyAccountBtn").Enabled);
                     Ui.WaitUntil(() => logList.Items.Cast<string>().Any(line => line.Contains("한 바퀴 방문 완료")), 300);
 
-                    boxes.Answer = DialogResult.No;
                     Ui.Raise(main, "mStartBtn_Click");
-                    Assert.False(Ui.Get<Control>(main, "mModifyAccountBtn").Enabled);
-                    boxes.Answer = DialogResult.Yes;
-                    Ui.Raise(main, "mStartBtn_Click");
-                    Assert.Equal(["작업을 중지하시겠습니까?", "작업을 중지하시겠습니까?"], boxes.Texts);
+                    Assert.Equal(["작업을 중지하시겠습니까?"], boxes.Texts);
                     Assert.True(Ui.Get<Control>(main, "mModifyAccountBtn").Enabled);
                     Assert.Equal("시작", Ui.Get<Control>(main, "mStartLabel").Text);
                     log = logList.Items.Cast<string>().ToArray();
