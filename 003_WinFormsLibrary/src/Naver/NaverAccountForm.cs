@@ -3,6 +3,7 @@
  * callback when 저장 is pressed.
  */
 using CommonLibrary.Info.Naver;
+using CommonLibrary.Lib.Common;
 
 using static WinFormsLibrary.Lib.EnvironmentWinLib;
 using static WinFormsLibrary.Lib.Forms;
@@ -22,16 +23,11 @@ namespace WinFormsLibrary.Naver
             InitForm(this);
             InitPosition();
 
-            _accounts = Copy(accounts);
+            _accounts = EnvironmentLib.DeepClone(accounts);
             _save = save;
             _reload = reload;
 
             RefreshList();
-        }
-
-        private static List<NaverAccount> Copy(List<NaverAccount> accounts)
-        {
-            return accounts.Select(account => new NaverAccount { ID = account.ID, PW = account.PW }).ToList();
         }
 
         private void RefreshList(int selectedIndex = -1)
@@ -116,7 +112,7 @@ namespace WinFormsLibrary.Naver
         private async void mSaveBtn_Click(object sender, EventArgs e)
         {
             // A fresh copy, so edits made after saving do not reach the caller until saved again.
-            if (await _save(Copy(_accounts)))
+            if (await _save(EnvironmentLib.DeepClone(_accounts)))
             {
                 _reload();
                 MessageBox.Show("저장 완료");
