@@ -76,11 +76,11 @@ namespace Tests
                 using var boxes = new MessageBoxes();
                 using var form = new ProgramSettingForm();
                 Ui.Get<CheckBox>(form, "mHasDetailVisitCheckBox").Checked = false;
-                Ui.Get<TextBox>(form, "_delaySecondsTextBox").Text = "1.5";
+                Ui.Get<TextBox>(form, "mDelaySecondsTextBox").Text = "1.5";
                 Ui.Raise(form, "mSaveBtn_Click");
                 Ui.WaitUntil(() => boxes.Texts.Count == 1);
 
-                Ui.Get<TextBox>(form, "_delaySecondsTextBox").Text = "빠르게";
+                Ui.Get<TextBox>(form, "mDelaySecondsTextBox").Text = "빠르게";
                 Ui.Raise(form, "mSaveBtn_Click");
                 Ui.WaitUntil(() => boxes.Texts.Count == 2);
 

@@ -31,8 +31,8 @@ namespace CafeVisitor.Forms
             mNetworkBtn = new Button();
             label1 = new Label();
             mHasDetailVisitCheckBox = new CheckBox();
-            _delaySecondsTextBox = new TextBox();
-            _delaySecondsLabel = new Label();
+            mDelaySecondsTextBox = new TextBox();
+            mDelaySecondsLabel = new Label();
             mCloseBtn = new Button();
             mSaveBtn = new Button();
             panel1 = new Panel();
@@ -70,20 +70,20 @@ namespace CafeVisitor.Forms
             // 
             // mDelaySecondsTextBox
             // 
-            _delaySecondsTextBox.Font = new Font("맑은 고딕", 12F, FontStyle.Regular, GraphicsUnit.Point);
-            _delaySecondsTextBox.Location = new Point(1125, 248);
-            _delaySecondsTextBox.Name = "mDelaySecondsTextBox";
-            _delaySecondsTextBox.Size = new Size(387, 61);
-            _delaySecondsTextBox.TabIndex = 23;
+            mDelaySecondsTextBox.Font = new Font("맑은 고딕", 12F, FontStyle.Regular, GraphicsUnit.Point);
+            mDelaySecondsTextBox.Location = new Point(1125, 248);
+            mDelaySecondsTextBox.Name = "mDelaySecondsTextBox";
+            mDelaySecondsTextBox.Size = new Size(387, 61);
+            mDelaySecondsTextBox.TabIndex = 23;
             // 
             // mDelaySecondsLabel
             // 
-            _delaySecondsLabel.AutoSize = true;
-            _delaySecondsLabel.Location = new Point(843, 262);
-            _delaySecondsLabel.Name = "mDelaySecondsLabel";
-            _delaySecondsLabel.Size = new Size(279, 41);
-            _delaySecondsLabel.TabIndex = 22;
-            _delaySecondsLabel.Text = "카페 방문 간격 (초)";
+            mDelaySecondsLabel.AutoSize = true;
+            mDelaySecondsLabel.Location = new Point(843, 262);
+            mDelaySecondsLabel.Name = "mDelaySecondsLabel";
+            mDelaySecondsLabel.Size = new Size(279, 41);
+            mDelaySecondsLabel.TabIndex = 22;
+            mDelaySecondsLabel.Text = "카페 방문 간격 (초)";
             // 
             // mCloseBtn
             // 
@@ -120,8 +120,8 @@ namespace CafeVisitor.Forms
             Controls.Add(panel1);
             Controls.Add(mCloseBtn);
             Controls.Add(mSaveBtn);
-            Controls.Add(_delaySecondsTextBox);
-            Controls.Add(_delaySecondsLabel);
+            Controls.Add(mDelaySecondsTextBox);
+            Controls.Add(mDelaySecondsLabel);
             Controls.Add(mHasDetailVisitCheckBox);
             Controls.Add(label1);
             Controls.Add(mNetworkBtn);
@@ -136,8 +136,8 @@ namespace CafeVisitor.Forms
         private Button mNetworkBtn;
         private Label label1;
         private CheckBox mHasDetailVisitCheckBox;
-        private TextBox _delaySecondsTextBox;
-        private Label _delaySecondsLabel;
+        private TextBox mDelaySecondsTextBox;
+        private Label mDelaySecondsLabel;
         private Button mCloseBtn;
         private Button mSaveBtn;
         private Panel panel1;

@@ -35,32 +35,25 @@ namespace CafeVisitor.Forms
 
         private void InitVariables()
         {
-            var result = Setting.Read();
-
-			if (!result)
+			if (!Setting.Read())
 			{
 				MessageBox.Show("설정 불러오기 실패!");
 				return;
 			}
 
-			var hasDetailVisit = Setting.HasDetailVisit;
-			var delaySeconds = Setting.DelaySeconds;
-
-			mHasDetailVisitCheckBox.Checked = hasDetailVisit;
-			_delaySecondsTextBox.Text = delaySeconds.ToString();
+			mHasDetailVisitCheckBox.Checked = Setting.HasDetailVisit;
+			mDelaySecondsTextBox.Text = Setting.DelaySeconds.ToString();
         }
 
         private void mSaveBtn_Click(object sender, EventArgs e)
         {
-			var hasDetailVisit = mHasDetailVisitCheckBox.Checked;
-
-			if (!float.TryParse(_delaySecondsTextBox.Text, out float delaySeconds))
+			if (!float.TryParse(mDelaySecondsTextBox.Text, out float delaySeconds))
 			{
 				MessageBox.Show("형식이 올바르지 않습니다.");
 				return;
 			}
 
-			Setting.HasDetailVisit = hasDetailVisit;
+			Setting.HasDetailVisit = mHasDetailVisitCheckBox.Checked;
 			Setting.DelaySeconds = delaySeconds;
 
 			if (Setting.Write())
@@ -81,7 +74,7 @@ namespace CafeVisitor.Forms
 
         private void InitPosition()
         {
-			_delaySecondsLabel.Location = _delaySecondsLabel.CalLabelPosForTextEdit(_delaySecondsTextBox);
+			mDelaySecondsLabel.Location = mDelaySecondsLabel.CalLabelPosForTextEdit(mDelaySecondsTextBox);
 		}
     }
 }
