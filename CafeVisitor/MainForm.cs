@@ -292,8 +292,6 @@ namespace CafeVisitor
         {
             mLogListBox.HorizontalScrollbar = true;
 
-            _ = CafeVisitor.Properties.Resources.TYPE;
-
             if (!ReloadSetting())
             {
                 MessageBox.Show("셋팅 리로드 실패!");

@@ -21,8 +21,7 @@ namespace CafeVisitor
             // see https://aka.ms/applicationconfiguration.
             ApplicationConfiguration.Initialize();
 
-            var mainFormType = typeof(MainForm);
-            WinFormsLibrary.Lib.Program.InitMain(args, TYPE, typeof(RootBase), mainFormType, true, false);
+            WinFormsLibrary.Lib.Program.InitMain(args, TYPE, typeof(RootBase), typeof(MainForm), true, false);
         }
 
         /// <summary>

@@ -124,24 +124,24 @@ namespace KinWriter.Forms
             Group.KeywordDetectionType MustType = (Group.KeywordDetectionType)mMustTypeComboBox.SelectedIndex;
             Group.KeywordDetectionType AvoidType = (Group.KeywordDetectionType)mAvoidTypeComboBox.SelectedIndex;
 
-            string[] MustKewords = Document.SplitNewLine(mMustKeywordsRichTextBox.Text);
-            string[] AvoidKewords = Document.SplitNewLine(mAvoidKeywordRichTextBox.Text);
+            string[] MustKeywords = Document.SplitNewLine(mMustKeywordsRichTextBox.Text);
+            string[] AvoidKeywords = Document.SplitNewLine(mAvoidKeywordRichTextBox.Text);
 
             if (mbIsSearchBase)
             {
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchKeywords = Keywords;
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchMustType = MustType;
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchAvoidType = AvoidType;
-                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchMustKeywords = MustKewords;
-                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchAvoidKeywords = AvoidKewords;
+                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchMustKeywords = MustKeywords;
+                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].SearchAvoidKeywords = AvoidKeywords;
             }
             else
             {
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealKeywords = Keywords;
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealMustType = MustType;
                 KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealAvoidType = AvoidType;
-                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealMustKeywords = MustKewords;
-                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealAvoidKeywords = AvoidKewords;
+                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealMustKeywords = MustKeywords;
+                KinWriter.Info.NoObf.Setting.Groups[nGroupIndex].RealAvoidKeywords = AvoidKeywords;
             }
 
             // The reload runs only after a successful write, and each outcome shows its own

@@ -55,8 +55,7 @@ public static class Forms
         // Only OK returns the edited Html; any other result gives false with a fixed text.
         if (form.ShowDialog() == DialogResult.OK)
         {
-            string newHtml = form.Html;
-            return new Tuple<bool, string>(true, newHtml);
+            return new Tuple<bool, string>(true, form.Html);
         }
         return new Tuple<bool, string>(false, "self close");
 

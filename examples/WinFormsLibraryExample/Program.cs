@@ -1,4 +1,4 @@
-// Shows the jobs of WinFormsLibrary, one command-line word each, printing what each call returned.
+// Shows what WinFormsLibrary does, one command-line word each, printing what each call returned.
 // Run (Linux): xvfb-run -a mono bin/Debug/net48/WinFormsLibraryExample.exe search 식단 "다이어트 식단" "식단 추천"
 // Words: search, listview, java, layout, editor, clipboard, clipboard-html, cafes, images, get, post.
 using System.Net;

@@ -207,8 +207,7 @@ namespace WinFormsLibrary.NaverEdior2.Image
                 {
                     // The null-forgiving operator passes a null text straight to Json.NET, which
                     // throws, and that exception is handled like any other parse failure.
-                    var instance = JsonConvert.DeserializeObject<T>(jsonText!);
-                    json = instance;
+                    json = JsonConvert.DeserializeObject<T>(jsonText!);
                     return true;
                 }
                 catch (Exception)
