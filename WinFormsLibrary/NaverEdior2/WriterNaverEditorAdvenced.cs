@@ -20,26 +20,12 @@ namespace WinFormsLibrary.NaverEdior2
 
         public string Html { get; private set; }
 
-        private readonly EType _type;
-        private readonly string[] _tags;
-        private readonly string _naverID;
-
-        // Kept for the editor's network work (image upload), which nothing uses yet.
-        private readonly CookieContainer _cookieContainer;
-        private readonly bool _bIsProxy;
-
         public WriterNaverEditorAdvenced(EType type, string html, string[] tags, CookieContainer cookieContainer, string naverID, bool bIsProxy)
         {
             InitializeComponent();
 
             InitForm(this);
             InitPosition();
-
-            _type = type;
-            _tags = tags;
-            _cookieContainer = cookieContainer;
-            _naverID = naverID;
-            _bIsProxy = bIsProxy;
 
             Html = html;
 
